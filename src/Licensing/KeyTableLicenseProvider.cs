@@ -1,0 +1,9 @@
+using System.ComponentModel;
+
+
+namespace Licensing
+{
+    partial class KeyTableLicenseProvider : LicenseProvider
+    {
+    }
+}
