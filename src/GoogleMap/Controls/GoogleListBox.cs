@@ -11,14 +11,17 @@ namespace GoogleMap.Controls
 
 		public GoogleListBox(ListBox lb)
 		{
+			m_listBox = lb;
 		}
 
 		public void AddItemToListBox(string item)
 		{
+			m_listBox.Items.Add(item);
 		}
 
 		public void UpdateItemToListBox(string item)
 		{
+			m_listBox.Items[m_listBox.Items.Count - 1] = item;
 		}
 	}
 }

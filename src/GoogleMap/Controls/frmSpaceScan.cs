@@ -227,18 +227,20 @@ namespace GoogleMap.Controls
 			this.radioButton1.Checked = true;
 			this.textBox_Lat.Text = ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat.ToString();
 			this.textBox_Lng.Text = ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng.ToString();
-			// Splits the stored decimal value into whole degrees, minutes and seconds. For 25.51:
-			// floor gives 25, 0.51 × 60 = 30.6 floors to 30, and 0.6 × 60 = 36. The int cast drops
-			// any fractional seconds rather than rounding them.
-			int result_2 = (int)Math.Floor(ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat);
-			int result_3 = (int)Math.Floor((ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat - result_2) * 60.0);
-			int result_4 = (int)(((ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat - result_2) * 60.0 - result_3) * 60.0);
+			// Splits the stored decimal value into whole degrees, minutes and seconds, rounded to the
+			// nearest second: half a second is added before the parts are cut off. For 25.51: floor
+			// gives 25, 0.51 × 60 = 30.6 floors to 30, and 0.6 × 60 = 36; 24.95 gives 24, 57 and 0.
+			double value = ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat + 0.5 / 3600.0;
+			int result_2 = (int)Math.Floor(value);
+			int result_3 = (int)Math.Floor((value - result_2) * 60.0);
+			int result_4 = (int)(((value - result_2) * 60.0 - result_3) * 60.0);
 			this.textBox_DMS_1.Text = result_2.ToString("###0");
 			this.textBox_DMS_2.Text = result_3.ToString("###0");
 			this.textBox_DMS_3.Text = result_4.ToString("###0");
-			result_2 = (int)Math.Floor(ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng);
-			result_3 = (int)Math.Floor((ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng - result_2) * 60.0);
-			result_4 = (int)(((ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng - result_2) * 60.0 - result_3) * 60.0);
+			value = ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng + 0.5 / 3600.0;
+			result_2 = (int)Math.Floor(value);
+			result_3 = (int)Math.Floor((value - result_2) * 60.0);
+			result_4 = (int)(((value - result_2) * 60.0 - result_3) * 60.0);
 			this.textBox_DMS_4.Text = result_2.ToString("###0");
 			this.textBox_DMS_5.Text = result_3.ToString("###0");
 			this.textBox_DMS_6.Text = result_4.ToString("###0");
@@ -452,7 +454,7 @@ namespace GoogleMap.Controls
 			// 
 			// frmSpaceScan
 			// 
-			this.ClientSize = new System.Drawing.Size(199, 238);
+			this.ClientSize = new System.Drawing.Size(260, 238);
 			this.Controls.Add(this.textBox_DMS_6);
 			this.Controls.Add(this.textBox_DMS_5);
 			this.Controls.Add(this.textBox_DMS_4);

@@ -6,7 +6,7 @@ namespace GoogleMap.ServerInfo
     public class ServerInformation
 {
         //webservice调用类
-        GoogleMap.WebInfo.Service _ws = null;
+        GoogleMap.WebInfo.Service _ws = new GoogleMap.WebInfo.Service();
 
         /// <summary>
         /// 从服务器获取下载影像地址
@@ -17,8 +17,7 @@ namespace GoogleMap.ServerInfo
         {
             try
             {
-                // Any failure of the web service call, including a null _ws, is swallowed and
-                // reported as an empty string.
+                // Any failure of the web service call is swallowed and reported as an empty string.
                 object obj = _ws.AdressImage(ServerID);
                 // A null reply and a failed call both give "", so callers cannot tell them apart
                 // and must check for empty before use.
