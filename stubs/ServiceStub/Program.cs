@@ -24,6 +24,8 @@ namespace ServiceStub
 				if (split > 0)
 					addresses[line.Substring(0, split)] = line.Substring(split + 1);
 			}
+			DataSet regions = new DataSet();
+			regions.ReadXml(Path.Combine(dir, "regions.xml"));
 			HttpListener listener = new HttpListener();
 			listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
 			listener.Start();
@@ -45,8 +47,6 @@ namespace ServiceStub
 				string value;
 				if (method == "DiQu")
 				{
-					DataSet regions = new DataSet();
-					regions.ReadXml(Path.Combine(dir, "regions.xml"));
 					writer.WriteStartElement(method + "Result");
 					regions.WriteXmlSchema(writer);
 					regions.WriteXml(writer, XmlWriteMode.DiffGram);
