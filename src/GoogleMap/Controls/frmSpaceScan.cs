@@ -183,9 +183,9 @@ namespace GoogleMap.Controls
 			// parsed.
 			ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat = result_2;
 			ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng = result_3;
-			// This path passes the coordinates to the script as strings, while the decimal path
-			// passes doubles.
-			m_webBrowser.Document.InvokeScript("gotoPoint", new object[] { result_2.ToString(), result_3.ToString() });
+			// This path passes the coordinates to the script as strings with a '.' decimal point,
+			// while the decimal path passes doubles.
+			m_webBrowser.Document.InvokeScript("gotoPoint", new object[] { result_2.ToString(System.Globalization.CultureInfo.InvariantCulture), result_3.ToString(System.Globalization.CultureInfo.InvariantCulture) });
 			m_webBrowser.Document.InvokeScript("zoomin");
 			m_webBrowser.Document.InvokeScript("markCenter", new object[] { "<div style='width:100;font-size:16px;color:black;backgroup:#CCFF99#'>經緯度" + result_2.ToString() + "," + result_3.ToString() + "</div>" });
 			RectangleF rectf_3 = new RectangleF(Convert.ToSingle(result_3) - 0.05f,Convert.ToSingle( result_2) - 0.05f, 0.1f, 0.1f);

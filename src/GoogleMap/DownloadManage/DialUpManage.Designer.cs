@@ -29,8 +29,9 @@ namespace GoogleMap.DownloadManage
     /// <returns></returns>
     public bool GetDialUpState()
     {
+      //已连接的宽带在ipconfig中列为PPP适配器
       string retstr = this.ExeCommand("ipconfig");
-      if (retstr.IndexOf("local area connection") >= 0)
+      if (retstr.IndexOf("PPP", StringComparison.Ordinal) >= 0)
         return true;
       return false;
     }
