@@ -101,8 +101,8 @@ namespace GoogleMap.Controls
 			}
 			// Seeded from the stored location, but both values are overwritten before they are
 			// used.
-			double result_2 = ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat;
-			double result_3 = ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng;
+			double lat = ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat;
+			double lng = ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng;
 			if (this.textBox_DMS_1.Text.Length == 0)
 			{
 				MessageBox.Show("緯度度不能为空");
@@ -111,7 +111,7 @@ namespace GoogleMap.Controls
 			}
 			// TryParse only validates the field. Its out value is discarded, and the degrees are
 			// recomputed from all three fields afterwards.
-			if (!double.TryParse(this.textBox_DMS_1.Text, out result_2))
+			if (!double.TryParse(this.textBox_DMS_1.Text, out lat))
 			{
 				MessageBox.Show("緯度度不能为数字");
 				this.textBox_DMS_1.Focus();
@@ -123,7 +123,7 @@ namespace GoogleMap.Controls
 				this.textBox_DMS_2.Focus();
 				return;
 			}
-			if (!double.TryParse(this.textBox_DMS_2.Text, out result_2))
+			if (!double.TryParse(this.textBox_DMS_2.Text, out lat))
 			{
 				MessageBox.Show("緯度分不能为数字");
 				this.textBox_DMS_2.Focus();
@@ -135,20 +135,20 @@ namespace GoogleMap.Controls
 				this.textBox_DMS_3.Focus();
 				return;
 			}
-			if (!double.TryParse(this.textBox_DMS_3.Text, out result_2))
+			if (!double.TryParse(this.textBox_DMS_3.Text, out lat))
 			{
 				MessageBox.Show("緯度秒不能为数字");
 				this.textBox_DMS_3.Focus();
 				return;
 			}
-			result_2 = cDu(double.Parse(this.textBox_DMS_1.Text), double.Parse(this.textBox_DMS_2.Text), double.Parse(this.textBox_DMS_3.Text));
+			lat = cDu(double.Parse(this.textBox_DMS_1.Text), double.Parse(this.textBox_DMS_2.Text), double.Parse(this.textBox_DMS_3.Text));
 			if (this.textBox_DMS_4.Text.Length == 0)
 			{
 				MessageBox.Show("经度度不能为空");
 				this.textBox_DMS_4.Focus();
 				return;
 			}
-			if (!double.TryParse(this.textBox_DMS_4.Text, out result_3))
+			if (!double.TryParse(this.textBox_DMS_4.Text, out lng))
 			{
 				MessageBox.Show("经度度不能为数字");
 				this.textBox_DMS_4.Focus();
@@ -160,7 +160,7 @@ namespace GoogleMap.Controls
 				this.textBox_DMS_5.Focus();
 				return;
 			}
-			if (!double.TryParse(this.textBox_DMS_5.Text, out result_3))
+			if (!double.TryParse(this.textBox_DMS_5.Text, out lng))
 			{
 				MessageBox.Show("经度分不能为数字");
 				this.textBox_DMS_5.Focus();
@@ -172,24 +172,24 @@ namespace GoogleMap.Controls
 				this.textBox_DMS_6.Focus();
 				return;
 			}
-			if (!double.TryParse(this.textBox_DMS_6.Text, out result_3))
+			if (!double.TryParse(this.textBox_DMS_6.Text, out lng))
 			{
 				MessageBox.Show("经度秒不能为数字");
 				this.textBox_DMS_6.Focus();
 				return;
 			}
-			result_3 = cDu(double.Parse(this.textBox_DMS_4.Text), double.Parse(this.textBox_DMS_5.Text), double.Parse(this.textBox_DMS_6.Text));
+			lng = cDu(double.Parse(this.textBox_DMS_4.Text), double.Parse(this.textBox_DMS_5.Text), double.Parse(this.textBox_DMS_6.Text));
 			// Only the DMS path writes the location back, and only after all six fields have
 			// parsed.
-			ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat = result_2;
-			ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng = result_3;
+			ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat = lat;
+			ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng = lng;
 			// This path passes the coordinates to the script as strings with a '.' decimal point,
 			// while the decimal path passes doubles.
-			m_webBrowser.Document.InvokeScript("gotoPoint", new object[] { result_2.ToString(System.Globalization.CultureInfo.InvariantCulture), result_3.ToString(System.Globalization.CultureInfo.InvariantCulture) });
+			m_webBrowser.Document.InvokeScript("gotoPoint", new object[] { lat.ToString(System.Globalization.CultureInfo.InvariantCulture), lng.ToString(System.Globalization.CultureInfo.InvariantCulture) });
 			m_webBrowser.Document.InvokeScript("zoomin");
-			m_webBrowser.Document.InvokeScript("markCenter", new object[] { "<div style='width:100;font-size:16px;color:black;backgroup:#CCFF99#'>經緯度" + result_2.ToString() + "," + result_3.ToString() + "</div>" });
-			RectangleF rectf_3 = new RectangleF(Convert.ToSingle(result_3) - 0.05f,Convert.ToSingle( result_2) - 0.05f, 0.1f, 0.1f);
-			m_webBrowser.Document.InvokeScript("addgraphrect_frm", new object[] { rectf_3 });
+			m_webBrowser.Document.InvokeScript("markCenter", new object[] { "<div style='width:100;font-size:16px;color:black;backgroup:#CCFF99#'>經緯度" + lat.ToString() + "," + lng.ToString() + "</div>" });
+			RectangleF rectf = new RectangleF(Convert.ToSingle(lng) - 0.05f,Convert.ToSingle( lat) - 0.05f, 0.1f, 0.1f);
+			m_webBrowser.Document.InvokeScript("addgraphrect_frm", new object[] { rectf });
 		}
 
 			// Reached only after a successful search. Any validation failure returns earlier and
@@ -231,19 +231,19 @@ namespace GoogleMap.Controls
 			// nearest second: half a second is added before the parts are cut off. For 25.51: floor
 			// gives 25, 0.51 × 60 = 30.6 floors to 30, and 0.6 × 60 = 36; 24.95 gives 24, 57 and 0.
 			double value = ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lat + 0.5 / 3600.0;
-			int result_2 = (int)Math.Floor(value);
-			int result_3 = (int)Math.Floor((value - result_2) * 60.0);
-			int result_4 = (int)(((value - result_2) * 60.0 - result_3) * 60.0);
-			this.textBox_DMS_1.Text = result_2.ToString("###0");
-			this.textBox_DMS_2.Text = result_3.ToString("###0");
-			this.textBox_DMS_3.Text = result_4.ToString("###0");
+			int degrees = (int)Math.Floor(value);
+			int minutes = (int)Math.Floor((value - degrees) * 60.0);
+			int seconds = (int)(((value - degrees) * 60.0 - minutes) * 60.0);
+			this.textBox_DMS_1.Text = degrees.ToString("###0");
+			this.textBox_DMS_2.Text = minutes.ToString("###0");
+			this.textBox_DMS_3.Text = seconds.ToString("###0");
 			value = ConstantDefine.DownloadSetting.SetForm.ScanLocation.Lng + 0.5 / 3600.0;
-			result_2 = (int)Math.Floor(value);
-			result_3 = (int)Math.Floor((value - result_2) * 60.0);
-			result_4 = (int)(((value - result_2) * 60.0 - result_3) * 60.0);
-			this.textBox_DMS_4.Text = result_2.ToString("###0");
-			this.textBox_DMS_5.Text = result_3.ToString("###0");
-			this.textBox_DMS_6.Text = result_4.ToString("###0");
+			degrees = (int)Math.Floor(value);
+			minutes = (int)Math.Floor((value - degrees) * 60.0);
+			seconds = (int)(((value - degrees) * 60.0 - minutes) * 60.0);
+			this.textBox_DMS_4.Text = degrees.ToString("###0");
+			this.textBox_DMS_5.Text = minutes.ToString("###0");
+			this.textBox_DMS_6.Text = seconds.ToString("###0");
 			this.progressBar1.Visible = false;
 
 
