@@ -59,7 +59,7 @@ namespace GoogleMap.DownloadManage
     }
     public DialUpManage()
     {
-      this._dataBase = new DataBaseManage();;
+      this._dataBase = new DataBaseManage();
     }
     #endregion
 
